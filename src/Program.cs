@@ -56,7 +56,7 @@ namespace TasksRunner
                 "UpdateContextProperty", BindingFlags.NonPublic | BindingFlags.Static);
             MethodBase methodGetFusionContext = typeof(AppDomain).GetMethod(
                 "GetFusionContext", BindingFlags.NonPublic | BindingFlags.Instance);
-            methodSetContextProperty.Invoke(null, new object[] { methodGetFusionContext.Invoke(AppDomain.CurrentDomain, null), "PRIVATE_BINPATH", "RunTime;" });
+            methodSetContextProperty?.Invoke(null, new object[] { methodGetFusionContext.Invoke(AppDomain.CurrentDomain, null), "PRIVATE_BINPATH", "RunTime;" });
         }
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
